@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Zalrebex.Signable.v1.Model
+{
+    /// <summary>
+    /// Branding response. Http and HttpStatusCode are separate members, and failures are reported
+    /// through ErrorCode and ErrorMessage rather than exceptions.
+    /// </summary>
+    [ComVisible( true )]
+    [Guid( "CF282E1F-4815-4C66-AA61-00FC8E7794B8" )]
+    [InterfaceType( ComInterfaceType.InterfaceIsDual )]
+    public interface IBranding
+    {
+        [DispId( 1 )]
+        Int32 Http { get; set; }
+
+        [DispId( 2 )]
+        String Message { get; set; }
+
+        [DispId( 3 )]
+        String Logo { get; set; }
+
+        /// <summary>
+        /// Http and HttpStatusCode are distinct members with their own DispIds.
+        /// </summary>
+        [DispId( 4 )]
+        Int32 HttpStatusCode { get; set; }
+
+        [DispId( 5 )]
+        int ErrorCode { get; set; }
+
+        [DispId( 6 )]
+        String ErrorMessage { get; set; }
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Zalrebex.Signable.v1.Model
+{
+    /// <summary>
+    /// A page of envelopes for one contact. TotalEnvelopes is text here but an Int32 in
+    /// IEnvelopeList.
+    /// </summary>
+    [ComVisible( true )]
+    [Guid( "51EFD38D-AE1B-48EF-97E5-FF2F7BDE6855" )]
+    [InterfaceType( ComInterfaceType.InterfaceIsDual )]
+    public interface IContactEnvelopeList
+    {
+
+        [DispId( 1 )]
+        Int32 Http { get; set; }
+
+        [DispId( 2 )]
+        String TotalEnvelopes { get; set; }
+
+        [DispId( 3 )]
+        IContactEnvelopeCollection Envelopes { get; }
+
+        [DispId( 4 )]
+        Int32 HttpStatusCode { get; set; }
+
+        /// <summary>
+        /// DispIds jump from 4 to 10, and COM callers bind to these exact numbers.
+        /// </summary>
+        [DispId( 10 )]
+        int ErrorCode { get; set; }
+
+        [DispId( 11 )]
+        String ErrorMessage { get; set; }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Zalrebex.Signable.v1.Model
+{
+    /// <summary>
+    /// Indexed wrapper for document fields, exposed to COM with the same members as the other
+    /// collections.
+    /// </summary>
+    [Guid( "6936BE86-6823-420F-886B-343282BC6629" )]
+    [ComVisible( true )]
+    [InterfaceType( ComInterfaceType.InterfaceIsDual )]
+    public interface IDocumentFieldCollection
+    {
+        [DispId( 1 )]
+        Int32 Count { get; }
+
+        [DispId( 2 )]
+        IDocumentField GetItem( Int32 Index );
+
+        [DispId( 3 )]
+        void Add( [In] IDocumentField field );
+
+        [DispId( 4 )]
+        bool Remove( [In] IDocumentField field );
+
+        [DispId( 5 )]
+        void RemoveAt( [In] int index );
+
+        [DispId( 6 )]
+        void Clear();
+
+    }
+}

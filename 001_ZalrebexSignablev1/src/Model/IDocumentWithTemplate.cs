@@ -1,0 +1,28 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Zalrebex.Signable.v1.Model
+{
+    /// <summary>
+    /// A document built from a template, identified by Fingerprint. MergeFields supplies the
+    /// values.
+    /// </summary>
+    [ComVisible( true )]
+    [Guid( "ED1B5D3B-1CE9-4F4F-BA7B-9D97B1768E77" )]
+    [InterfaceType( ComInterfaceType.InterfaceIsDual )]
+    public interface IDocumentWithTemplate
+    {
+
+        [DispId( 1 )]
+        String Title { get; set; }
+
+        [DispId( 2 )]
+        String Fingerprint { get; set; }
+
+        /// <summary>
+        /// Read-only, so merge values are added to the existing collection.
+        /// </summary>
+        [DispId( 3 )]
+        IMergeFieldCollection MergeFields { get; }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Zalrebex.Signable.v1.Model
+{
+    /// <summary>
+    /// A single value merged into a template field, identified by FeildId.
+    /// </summary>
+    [Guid( "1C02BBF6-A360-4916-9E0C-C3916E5D750C" )]
+    [ComVisible( true )]
+    [InterfaceType( ComInterfaceType.InterfaceIsDual )]
+    public interface IMergeField
+    {
+
+        [DispId( 1 )]
+        Int32 FeildId { get; set; }
+
+        [DispId( 2 )]
+        String FieldValue { get; set; }
+
+    }
+}
