@@ -31,7 +31,7 @@ namespace Zalrebex.Signable.v1
 
         #region Private Variable
 
-        private global::Signable.Net.v1.SignableService service;
+        private global::Fenvetec.Net.v1.SignableService service;
         private Resources.UserResource userResource;
         private Resources.WebhookResource webhookResource;
         private Resources.TemplateResource templateResource;
@@ -48,7 +48,7 @@ namespace Zalrebex.Signable.v1
         /// ArgumentNullException, with the text as the parameter name, when StartService has not
         /// run or exited early.
         /// </summary>
-        public global::Signable.Net.v1.SignableService Signable
+        public global::Fenvetec.Net.v1.SignableService Signable
         {
             get 
             {
@@ -92,13 +92,13 @@ namespace Zalrebex.Signable.v1
                 // uninitialised service.
                 if (this.service == null)
                 {
-                    this.service = new global::Signable.Net.v1.SignableService(apikey, password);
+                    this.service = new global::Fenvetec.Net.v1.SignableService(apikey, password);
                 }
                 else
                 {
                     service.Dispose();
                     service = null;
-                    this.service = new global::Signable.Net.v1.SignableService(apikey, password);
+                    this.service = new global::Fenvetec.Net.v1.SignableService(apikey, password);
                 }
                 
             }
@@ -227,7 +227,7 @@ namespace Zalrebex.Signable.v1
                     cmpny.ErrorMessage = "Signable Service Not Installed";
                     return cmpny;
                 }
-                global::Signable.Net.v1.Model.Company company = this.service.Ping();
+                global::Fenvetec.Net.v1.Model.Company company = this.service.Ping();
                 // The fields stay at their defaults when the library returns null, and no error is
                 // set.
                 if (company != null && company != null)
@@ -238,7 +238,7 @@ namespace Zalrebex.Signable.v1
                     cmpny.CompanyEmail = company.CompanyEmail;
                 }
             }
-            catch (global::Signable.Net.v1.Common.SignableApiException ex)
+            catch (global::Fenvetec.Net.v1.Common.SignableApiException ex)
             {
                 cmpny.Http = (int)ex.HttpStatusCode;
                 cmpny.ErrorCode = ex.Error.code;

@@ -129,7 +129,7 @@ namespace Fenvetec.Net.v1
         /// <summary>
         /// A GET on "ping" relative to the base URI, sending the base class's default body.
         /// </summary>
-        public class PingRequest : SignableClientBaseService<Company>
+        public class PingRequest : FenvetecClientBaseService<Company>
         {
             public PingRequest(IClientService service)
                 : base(service)

@@ -1,4 +1,3 @@
-using Zalrebex.Signable.v1.Models;
 using System;
 using System.Runtime.InteropServices;
 

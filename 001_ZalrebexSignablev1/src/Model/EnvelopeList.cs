@@ -1,5 +1,3 @@
-using Zalrebex.Signable.Envelope.v1;
-using Zalrebex.Signable.v1.Models;
 using Fenvetec.Net.v1;
 using System;
 using System.Runtime.InteropServices;

@@ -103,7 +103,7 @@ namespace Zalrebex.Signable.v1.Model
             }
             // ElementAt walks the dictionary in its enumeration order, which Dictionary does not
             // promise to match insertion order once items have been removed.
-            return base.ElementAt(index).Value;                   
+            return this.ElementAt(index).Value;                   
         }
 
 
@@ -118,7 +118,7 @@ namespace Zalrebex.Signable.v1.Model
             }
             // The pair is copied into a StringKeyValuePair so COM clients get a type they can use.
             StringKeyValuePair kv = new StringKeyValuePair();
-            KeyValuePair<String, int> Dict = base.ElementAt(index);
+            KeyValuePair<String, int> Dict = this.ElementAt(index);
 
             kv.Key = Dict.Key;
             kv.Value = Dict.Value;

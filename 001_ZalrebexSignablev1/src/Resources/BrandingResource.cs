@@ -45,7 +45,7 @@ namespace Zalrebex.Signable.v1.Resources
             // Signable throws before StartService, reach the caller.
             try
             {
-                global::Signable.Net.v1.Model.Branding resp = this.service.Signable.BrandingResource.List().Execute();
+                global::Fenvetec.Net.v1.Model.Branding resp = this.service.Signable.BrandingResource.List().Execute();
                 if (resp != null && resp != null)
                 {
                     branding.Http = resp.Http;
@@ -53,7 +53,7 @@ namespace Zalrebex.Signable.v1.Resources
                     branding.Message = resp.Message;
                 }
             }
-            catch (global::Signable.Net.v1.Common.SignableApiException ex)
+            catch (global::Fenvetec.Net.v1.Common.SignableApiException ex)
             {
                 // On an API error Http and HttpStatusCode carry the same value, while on success
                 // only Http is set.
@@ -70,7 +70,7 @@ namespace Zalrebex.Signable.v1.Resources
             Model.Branding branding = new Model.Branding();
             try
             {
-                global::Signable.Net.v1.Model.Branding resp = this.service.Signable.BrandingResource.Update(logo).Execute();
+                global::Fenvetec.Net.v1.Model.Branding resp = this.service.Signable.BrandingResource.Update(logo).Execute();
                 if (resp != null && resp != null)
                 {
                     branding.Http = resp.Http;
@@ -78,7 +78,7 @@ namespace Zalrebex.Signable.v1.Resources
                     branding.Message = resp.Message;
                 }
             }
-            catch (global::Signable.Net.v1.Common.SignableApiException ex)
+            catch (global::Fenvetec.Net.v1.Common.SignableApiException ex)
             {
                 branding.Http = branding.HttpStatusCode = (int)ex.HttpStatusCode;
                 branding.ErrorCode = ex.Error.code;
@@ -93,14 +93,14 @@ namespace Zalrebex.Signable.v1.Resources
             Model.BrandingEmailList brandingEmailList = new Model.BrandingEmailList();
             try
             {
-                global::Signable.Net.v1.Model.BrandingEmailList resp = this.service.Signable.BrandingResource.ListEmails().Execute();
+                global::Fenvetec.Net.v1.Model.BrandingEmailList resp = this.service.Signable.BrandingResource.ListEmails().Execute();
                 if (resp != null && resp != null)
                 {
                     brandingEmailList.Http = resp.Http;
                     // An empty email list leaves Emails empty and still returns the Http status.
                     if (resp.Emails.Count > 0)
                     {
-                        foreach (global::Signable.Net.v1.Model.BrandingEmail t in resp.Emails)
+                        foreach (global::Fenvetec.Net.v1.Model.BrandingEmail t in resp.Emails)
                         {
                             // Each item is built through the list's own factory and then added. A
                             // maintainer should keep both steps, because building an item alone
@@ -118,7 +118,7 @@ namespace Zalrebex.Signable.v1.Resources
                     }
                 }
             }
-            catch (global::Signable.Net.v1.Common.SignableApiException ex)
+            catch (global::Fenvetec.Net.v1.Common.SignableApiException ex)
             {
                 brandingEmailList.Http = brandingEmailList.HttpStatusCode = (int)ex.HttpStatusCode;
                 brandingEmailList.ErrorCode = ex.Error.code;
@@ -133,7 +133,7 @@ namespace Zalrebex.Signable.v1.Resources
             Model.BrandingEmail branding = new Model.BrandingEmail();
             try
             {
-                global::Signable.Net.v1.Model.BrandingEmail resp = this.service.Signable.BrandingResource.UpdateEmails(emailType, subject, content, plainContent).Execute();
+                global::Fenvetec.Net.v1.Model.BrandingEmail resp = this.service.Signable.BrandingResource.UpdateEmails(emailType, subject, content, plainContent).Execute();
                 if (resp != null && resp != null)
                 {
                     branding.Http = resp.Http;
@@ -145,7 +145,7 @@ namespace Zalrebex.Signable.v1.Resources
                     branding.Message = resp.Message;
                 }
             }
-            catch (global::Signable.Net.v1.Common.SignableApiException ex)
+            catch (global::Fenvetec.Net.v1.Common.SignableApiException ex)
             {
                 branding.Http = branding.HttpStatusCode = (int)ex.HttpStatusCode;
                 branding.ErrorCode = ex.Error.code;

@@ -47,7 +47,7 @@ namespace Zalrebex.Signable.v1.Resources
             Model.Contact contact = new Model.Contact();
             try
             {
-                global::Signable.Net.v1.Model.Contact resp = this.service.Signable.ContactResource.Create(name, email).Execute();
+                global::Fenvetec.Net.v1.Model.Contact resp = this.service.Signable.ContactResource.Create(name, email).Execute();
                 // When the reply is null, the returned contact carries no data and no error, and
                 // Http stays at its default.
                 if (resp != null && resp != null)
@@ -75,7 +75,7 @@ namespace Zalrebex.Signable.v1.Resources
 
                 }
             }
-            catch (global::Signable.Net.v1.Common.SignableApiException ex)
+            catch (global::Fenvetec.Net.v1.Common.SignableApiException ex)
             {
                 // The same status is written to both Http and HttpStatusCode so clients can read
                 // either field after a failure.
@@ -91,7 +91,7 @@ namespace Zalrebex.Signable.v1.Resources
             Model.Contact contact = new Model.Contact();
             try
             {
-                global::Signable.Net.v1.Model.Contact resp = this.service.Signable.ContactResource.Update(contactId, name, email).Execute();
+                global::Fenvetec.Net.v1.Model.Contact resp = this.service.Signable.ContactResource.Update(contactId, name, email).Execute();
                 if (resp != null && resp != null)
                 {
                     contact.Http = resp.Http;
@@ -113,7 +113,7 @@ namespace Zalrebex.Signable.v1.Resources
 
                 }
             }
-            catch (global::Signable.Net.v1.Common.SignableApiException ex)
+            catch (global::Fenvetec.Net.v1.Common.SignableApiException ex)
             {
                 contact.Http = contact.HttpStatusCode = (int)ex.HttpStatusCode;
                 contact.ErrorCode = ex.Error.code;
@@ -129,7 +129,7 @@ namespace Zalrebex.Signable.v1.Resources
             {
                 // The reply to a delete is mapped like any other contact, so its fields hold
                 // whatever the service sends back for the removed contact.
-                global::Signable.Net.v1.Model.Contact resp = this.service.Signable.ContactResource.Delete(contactId).Execute();
+                global::Fenvetec.Net.v1.Model.Contact resp = this.service.Signable.ContactResource.Delete(contactId).Execute();
                 if (resp != null && resp != null)
                 {
                     contact.Http = resp.Http;
@@ -151,7 +151,7 @@ namespace Zalrebex.Signable.v1.Resources
 
                 }
             }
-            catch (global::Signable.Net.v1.Common.SignableApiException ex)
+            catch (global::Fenvetec.Net.v1.Common.SignableApiException ex)
             {
                 contact.Http = contact.HttpStatusCode = (int)ex.HttpStatusCode;
                 contact.ErrorCode = ex.Error.code;
@@ -165,7 +165,7 @@ namespace Zalrebex.Signable.v1.Resources
             Model.Contact contact = new Model.Contact();
             try
             {
-                global::Signable.Net.v1.Model.Contact resp = this.service.Signable.ContactResource.Get(contactId).Execute();
+                global::Fenvetec.Net.v1.Model.Contact resp = this.service.Signable.ContactResource.Get(contactId).Execute();
                 if (resp != null && resp != null)
                 {
                     contact.Http = resp.Http;
@@ -187,7 +187,7 @@ namespace Zalrebex.Signable.v1.Resources
 
                 }
             }
-            catch (global::Signable.Net.v1.Common.SignableApiException ex)
+            catch (global::Fenvetec.Net.v1.Common.SignableApiException ex)
             {
                 contact.Http = contact.HttpStatusCode = (int)ex.HttpStatusCode;
                 contact.ErrorCode = ex.Error.code;
@@ -205,7 +205,7 @@ namespace Zalrebex.Signable.v1.Resources
             Model.ContactList contactList = new Model.ContactList();
             try
             {
-                global::Signable.Net.v1.Model.ContactList resp = this.service.Signable.ContactResource.List(offset, limit).Execute();
+                global::Fenvetec.Net.v1.Model.ContactList resp = this.service.Signable.ContactResource.List(offset, limit).Execute();
                 if (resp != null && resp != null)
                 {
                     contactList.Http = resp.Http;
@@ -215,7 +215,7 @@ namespace Zalrebex.Signable.v1.Resources
                     contactList.TotalContacts = resp.TotalContacts;
                     if (resp.Contacts.Count > 0)
                     {
-                        foreach(global::Signable.Net.v1.Model.Contact t in resp.Contacts)
+                        foreach(global::Fenvetec.Net.v1.Model.Contact t in resp.Contacts)
                         {
                             // The per-contact Http is not copied here, only the list's own Http,
                             // so an item's Http keeps its default.
@@ -242,7 +242,7 @@ namespace Zalrebex.Signable.v1.Resources
                     }
                 }
             }
-            catch (global::Signable.Net.v1.Common.SignableApiException ex)
+            catch (global::Fenvetec.Net.v1.Common.SignableApiException ex)
             {
                 contactList.Http = contactList.HttpStatusCode = (int)ex.HttpStatusCode;
                 contactList.ErrorCode = ex.Error.code;
@@ -257,14 +257,14 @@ namespace Zalrebex.Signable.v1.Resources
             Model.ContactEnvelopeList contactEnvelopeList = new Model.ContactEnvelopeList();
             try
             {
-                global::Signable.Net.v1.Model.ContactEnvelopeList resp = this.service.Signable.ContactResource.Envelopes(contactId).Execute();
+                global::Fenvetec.Net.v1.Model.ContactEnvelopeList resp = this.service.Signable.ContactResource.Envelopes(contactId).Execute();
                 if (resp != null && resp != null)
                 {
                     contactEnvelopeList.Http = resp.Http;
                     contactEnvelopeList.TotalEnvelopes = resp.TotalEnvelopes;
                     if (resp.Envelopes.Count > 0)
                     {
-                        foreach (global::Signable.Net.v1.Model.ContactEnvelope envelope in resp.Envelopes)
+                        foreach (global::Fenvetec.Net.v1.Model.ContactEnvelope envelope in resp.Envelopes)
                         {
                             // Items come from the list's factory and must be added explicitly, the
                             // same pattern used for contacts.
@@ -282,7 +282,7 @@ namespace Zalrebex.Signable.v1.Resources
                     }
                 }
             }
-            catch (global::Signable.Net.v1.Common.SignableApiException ex)
+            catch (global::Fenvetec.Net.v1.Common.SignableApiException ex)
             {
                 contactEnvelopeList.Http = contactEnvelopeList.HttpStatusCode = (int)ex.HttpStatusCode;
                 contactEnvelopeList.ErrorCode = ex.Error.code;

@@ -45,7 +45,7 @@ namespace Fenvetec.Net.v1.Core
         /// <summary>
         /// A GET on "branding", returning the account branding.
         /// </summary>
-        public class ListRequest : SignableClientBaseService<Branding>
+        public class ListRequest : FenvetecClientBaseService<Branding>
         {
             public ListRequest(IClientService service)
                 : base(service)
@@ -87,7 +87,7 @@ namespace Fenvetec.Net.v1.Core
         /// A GET on "branding/emails". Its MethodName is "list", the same as ListRequest, so method
         /// names are not unique within this resource.
         /// </summary>
-        public class ListEmailRequest : SignableClientBaseService<BrandingEmailList>
+        public class ListEmailRequest : FenvetecClientBaseService<BrandingEmailList>
         {
 
             public ListEmailRequest(IClientService service)
@@ -127,7 +127,7 @@ namespace Fenvetec.Net.v1.Core
 
         }
 
-        public class UpdateRequest : SignableClientBaseService<Branding>
+        public class UpdateRequest : FenvetecClientBaseService<Branding>
         {
             /// <summary>
             /// Can only be set through the constructor and is sent as-is in the body.
@@ -180,7 +180,7 @@ namespace Fenvetec.Net.v1.Core
         }
 
 
-        public class UpdateEmailsRequest : SignableClientBaseService<BrandingEmail>
+        public class UpdateEmailsRequest : FenvetecClientBaseService<BrandingEmail>
         {
             public UpdateEmailsRequest(IClientService service)
                 : base(service)

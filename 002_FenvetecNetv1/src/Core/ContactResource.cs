@@ -80,7 +80,7 @@ namespace Fenvetec.Net.v1.Core
             return new EnvelopesRequest(service, contactId);
         }
 
-        public class ListRequest : SignableClientBaseService<ContactList>
+        public class ListRequest : FenvetecClientBaseService<ContactList>
         {
             public ListRequest(IClientService service)
                 : base(service)
@@ -166,7 +166,7 @@ namespace Fenvetec.Net.v1.Core
         /// <summary>
         /// A GET on "contacts/{id}". Example: id 42 gives "contacts/42".
         /// </summary>
-        public class GetRequest : SignableClientBaseService<Contact>
+        public class GetRequest : FenvetecClientBaseService<Contact>
         {
             public GetRequest(IClientService service, int contactId)
                 : base(service)
@@ -211,7 +211,7 @@ namespace Fenvetec.Net.v1.Core
         /// <summary>
         /// A POST to "contacts" with the name and email as body fields.
         /// </summary>
-        public class CreateRequest : SignableClientBaseService<Contact>
+        public class CreateRequest : FenvetecClientBaseService<Contact>
         {
             public CreateRequest(IClientService service)
                 : base(service)
@@ -270,7 +270,7 @@ namespace Fenvetec.Net.v1.Core
         /// <summary>
         /// A PUT on "contacts/{id}" that sends the name and email in the body.
         /// </summary>
-        public class UpdateRequest : SignableClientBaseService<Contact>
+        public class UpdateRequest : FenvetecClientBaseService<Contact>
         {
             public UpdateRequest(IClientService service, int contactId)
                 : base(service)
@@ -338,7 +338,7 @@ namespace Fenvetec.Net.v1.Core
         /// A DELETE on "contacts/{id}". The request is typed on Contact, so the response is read as
         /// a contact.
         /// </summary>
-        public class DeleteRequest : SignableClientBaseService<Contact>
+        public class DeleteRequest : FenvetecClientBaseService<Contact>
         {
             public DeleteRequest(IClientService service, int contactId)
                 : base(service)
@@ -381,7 +381,7 @@ namespace Fenvetec.Net.v1.Core
         /// <summary>
         /// A GET on "contacts/{id}/envelopes", returning a ContactEnvelopeList.
         /// </summary>
-        public class EnvelopesRequest : SignableClientBaseService<ContactEnvelopeList>
+        public class EnvelopesRequest : FenvetecClientBaseService<ContactEnvelopeList>
         {
             public EnvelopesRequest(IClientService service, int contactId)
                 : base(service)

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using Fenvetec.Net.v1.Common;
-using Fenvetec.Net.v1.Framework.Data;
 using Fenvetec.Net.v1.Model;
 using System;
 using System.Collections.Generic;

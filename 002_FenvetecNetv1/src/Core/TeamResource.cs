@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using Newtonsoft.Json;
 using Fenvetec.Net.v1.Common;
-using Fenvetec.Net.v1.Framework.Data;
 using Fenvetec.Net.v1.Model;
 
 namespace Fenvetec.Net.v1.Core

@@ -1,0 +1,9 @@
+namespace Fenvetec.Net.v1.Serializer
+{
+    /// <summary>
+    /// A serializer whose Format is JSON.
+    /// </summary>
+    public interface IJsonSerializer : ISerializer
+    {
+    }
+}
