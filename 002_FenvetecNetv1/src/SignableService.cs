@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Fenvetec.Net.v1.Common;
 using Fenvetec.Net.v1.Core;
@@ -48,7 +49,13 @@ namespace Fenvetec.Net.v1
             get
             {
                 // With Version "v1" this ends in "/v1/". Request paths such as "ping" have no
-                // leading slash.
+                // leading slash. The environment variable API_BASE_URL, such as
+                // "http://127.0.0.1:8089", points the client at another host.
+                string host = Environment.GetEnvironmentVariable("API_BASE_URL");
+                if (!string.IsNullOrEmpty(host))
+                {
+                    return string.Format("{0}/{1}/", host.TrimEnd('/'), Version);
+                }
                 return string.Format("https://api.signable.co.uk/{0}/", Version);
             }
         }
