@@ -99,6 +99,7 @@ namespace Zalrebex.Signable.v1.Resources
                     {
                         objReturn.Http = dotNetObj.Http;
                         objReturn.TeamId = dotNetObj.TeamId;
+                        objReturn.Name = dotNetObj.Name;
                         objReturn.HRef = dotNetObj.HRef;
                         objReturn.Users = dotNetObj.Users;
                         objReturn.OwnPermission = dotNetObj.OwnPermission;
@@ -141,6 +142,7 @@ namespace Zalrebex.Signable.v1.Resources
                     {
                         objReturn.Http = dotNetObj.Http;
                         objReturn.TeamId = dotNetObj.TeamId;
+                        objReturn.Name = dotNetObj.Name;
                         objReturn.HRef = dotNetObj.HRef;
                         objReturn.Users = dotNetObj.Users;
                         objReturn.OwnPermission = dotNetObj.OwnPermission;
@@ -183,6 +185,7 @@ namespace Zalrebex.Signable.v1.Resources
                     {
                         objReturn.Http = dotNetObj.Http;
                         objReturn.TeamId = dotNetObj.TeamId;
+                        objReturn.Name = dotNetObj.Name;
                         objReturn.HRef = dotNetObj.HRef;
                         objReturn.Users = dotNetObj.Users;
                         objReturn.OwnPermission = dotNetObj.OwnPermission;
@@ -240,6 +243,7 @@ namespace Zalrebex.Signable.v1.Resources
                                 Team objTeam = objReturn.Teams.CreateTeam();
                                 objTeam.Http = item.Http;
                                 objTeam.TeamId = item.TeamId;
+                                objTeam.Name = item.Name;
                                 objTeam.HRef = item.HRef;
                                 objTeam.Users = item.Users;
                                 objTeam.OwnPermission = item.OwnPermission;

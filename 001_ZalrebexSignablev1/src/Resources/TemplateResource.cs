@@ -47,6 +47,10 @@ namespace Zalrebex.Signable.v1.Resources
                     if (dotNetObj != null)
                     {
                         objReturn.Http = dotNetObj.Http;
+                        objReturn.Offset = dotNetObj.Offset;
+                        objReturn.Limit = dotNetObj.Limit;
+                        objReturn.Next = dotNetObj.Next;
+                        objReturn.TotalTemplates = dotNetObj.TotalTemplates;
 
                         // Templates is dereferenced directly, so a null collection from the
                         // service would raise NullReferenceException, which is not caught here.
@@ -98,6 +102,8 @@ namespace Zalrebex.Signable.v1.Resources
                                         objTemplate.Parties.Add(objParty);
                                     }
                                 }
+
+                                objReturn.Templates.Add(objTemplate);
                             }
                         }
                     }

@@ -25,7 +25,7 @@ namespace Fenvetec.Net.v1.Model
         /// </summary>
         [JsonProperty("webhook_created")]
         public virtual DateTime? Created { get; set; }
-        [JsonProperty("webhoook_updated")]
+        [JsonProperty("webhook_updated")]
         public virtual DateTime? Updated { get; set; }
         [JsonProperty("message")]
         public virtual string Message { get; set; }
