@@ -511,6 +511,13 @@ namespace Stubs
                 ["envelope_parties"] = parties,
                 ["envelope_history"] = new JArray(),
             };
+            foreach (string key in new[] { "user_id", "envelope_password_protect", "envelope_auto_expire_hours", "envelope_auto_remind_hours" })
+            {
+                if (Given(form, key) != null)
+                {
+                    envelope[key] = Given(form, key);
+                }
+            }
             AddHistory(envelope, "Envelope sent", request);
             this.envelopes.Add(envelope);
 
