@@ -13,6 +13,7 @@ namespace Zalrebex.Signable.v1.Tests
         [InlineData("cancelling", StatusType.Cancelled)]
         [InlineData("cancelled", StatusType.Cancelled)]
         [InlineData("expired", StatusType.Expired)]
+        [InlineData("rejected", StatusType.Rejected)]
         [InlineData("verify", StatusType.Verify)]
         [InlineData("failed", StatusType.Failed)]
         [InlineData("  ", StatusType.Processing)]

@@ -96,6 +96,10 @@ namespace Zalrebex.Signable.v1.Helper
             {
                 status = StatusType.Expired;
             }
+            else if( type.Equals( "rejected", StringComparison.CurrentCultureIgnoreCase ) )
+            {
+                status = StatusType.Rejected;
+            }
             else if( type.Equals( "verify", StringComparison.CurrentCultureIgnoreCase ) )
             {
                 status = StatusType.Verify;
