@@ -94,6 +94,9 @@ namespace Zalrebex.Signable.v1.Tests
             apps.Add("crm", 2);
             Assert.Equal(2, apps.GetValueByKey("crm"));
             Assert.Equal("crm", apps.GetKeyValuePairByIndex(0).Key);
+            int value = 0;
+            Assert.True(apps.TryGetValue("crm", ref value));
+            Assert.Equal(2, value);
             Assert.Throws<KeyNotFoundException>(() => apps.GetValueByKey("erp"));
             Assert.False(apps.ContainsKey(""));
             Assert.False(apps.Remove(" "));

@@ -34,6 +34,6 @@ namespace Zalrebex.Signable.v1.Model
         StringKeyValuePair GetKeyValuePairByIndex( [In] int index );
 
         [DispId( 8 )]
-        bool TryGetValue( [In, MarshalAs( UnmanagedType.BStr )] String sKey, [In] int value );
+        bool TryGetValue( [In, MarshalAs( UnmanagedType.BStr )] String sKey, ref int value );
     }
 }

@@ -126,7 +126,7 @@ namespace Zalrebex.Signable.v1.Model
             return kv;
         }
 
-        bool IStringDictionaryToInteger.TryGetValue(string sKey, int value)
+        bool IStringDictionaryToInteger.TryGetValue(string sKey, ref int value)
         {
             if (string.IsNullOrWhiteSpace(sKey))
             {
