@@ -45,7 +45,7 @@ namespace Zalrebex.Signable.v1.Model
         {
             BrandingEmail item = null;
             // Negative indexes are rejected here before the underlying indexer is reached.
-            if (Index < 0 || Index > base.Count)
+            if (Index < 0 || Index >= base.Count)
             {
                 throw new ArgumentOutOfRangeException("Index is out of range");
             }

@@ -46,7 +46,7 @@ namespace Zalrebex.Signable.v1.Model
         {
             ContactEnvelope item = null;
             // Negative indexes are rejected before the base indexer is used.
-            if (Index < 0 || Index > base.Count)
+            if (Index < 0 || Index >= base.Count)
             {
                 throw new ArgumentOutOfRangeException("Index is out of range");
             }

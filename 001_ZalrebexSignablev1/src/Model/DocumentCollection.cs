@@ -43,7 +43,7 @@ namespace Zalrebex.Signable.v1.Model
         {
             Document item = null;
             // Negative indexes are rejected before the base indexer is reached.
-            if (Index < 0 || Index > base.Count)
+            if (Index < 0 || Index >= base.Count)
             {
                 throw new ArgumentOutOfRangeException("Index is out of range");
             }

@@ -45,7 +45,7 @@ namespace Zalrebex.Signable.v1.Model
         {
             DocumentField item = null;
             // Negative indexes are rejected before the base indexer is used.
-            if (Index < 0 || Index > base.Count)
+            if (Index < 0 || Index >= base.Count)
             {
                 throw new ArgumentOutOfRangeException("Index is out of range");
             }

@@ -50,7 +50,7 @@ namespace Zalrebex.Signable.v1.Model
         {
             MergeField item = null;
             // Negative indexes are rejected before the base indexer is reached.
-            if (Index < 0 || Index > base.Count)
+            if (Index < 0 || Index >= base.Count)
             {
                 throw new ArgumentOutOfRangeException("Index is out of range");
             }

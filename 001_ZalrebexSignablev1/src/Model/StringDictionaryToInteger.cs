@@ -97,7 +97,7 @@ namespace Zalrebex.Signable.v1.Model
         int IStringDictionaryToInteger.GetValueByIndex(int index)
         {
             // Negative indexes are rejected before ElementAt is called.
-            if(index < 0 || index > base.Count)
+            if(index < 0 || index >= base.Count)
             {
                 throw new ArgumentOutOfRangeException("index is out of range");
             }
@@ -112,7 +112,7 @@ namespace Zalrebex.Signable.v1.Model
         /// </summary>
         StringKeyValuePair IStringDictionaryToInteger.GetKeyValuePairByIndex(int index)
         {
-            if(index < 0 || index > base.Count)
+            if(index < 0 || index >= base.Count)
             {
                 throw new ArgumentOutOfRangeException("index is out of range");
             }
