@@ -208,6 +208,7 @@ namespace Zalrebex.Signable.v1.Resources
                                 // order.
                                 User objUser = objReturn.Users.CreateUser();
 
+                                objUser.Http = item.Http;
                                 objUser.UserId = item.UserId;
                                 objUser.Name = item.Name;
                                 objUser.Email = item.Email;

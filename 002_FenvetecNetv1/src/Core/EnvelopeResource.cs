@@ -121,11 +121,9 @@ namespace Fenvetec.Net.v1.Core {
                 // list throws when enumerated.
                 var parties = new StringBuilder("[");
                 foreach (var item in Parties) {
-                    // IndexOf finds the first equal item, so if the same party instance, or an
-                    // equal one, appears twice, the later copy is treated as index 0 elsewhere and
-                    // gets no leading comma, which would join two objects with no separator. Each
-                    // loop pass also costs a linear search.
-                    if (Parties.IndexOf(item) != 0)
+                    // Every party after the first gets a leading comma, even when the same party
+                    // appears twice.
+                    if (parties.Length > 1)
                         parties.Append(",");
 
                     parties.Append(Service.SerializeObject(item));
@@ -206,9 +204,7 @@ namespace Fenvetec.Net.v1.Core {
                 // two documents this gives "[{...},{...}]"; with none it gives "[]".
                 var documents = new StringBuilder("[");
                 foreach (var item in Documents) {
-                    // The comma test depends on IndexOf, so the rule about duplicate or equal
-                    // items noted for parties applies here as well.
-                    if (Documents.IndexOf(item) != 0)
+                    if (documents.Length > 1)
                         documents.Append(",");
 
                     documents.Append(Service.SerializeObject(item));
@@ -219,7 +215,7 @@ namespace Fenvetec.Net.v1.Core {
 
                 var parties = new StringBuilder("[");
                 foreach (var item in Parties) {
-                    if (Parties.IndexOf(item) != 0)
+                    if (parties.Length > 1)
                         parties.Append(",");
 
                     parties.Append(Service.SerializeObject(item));
