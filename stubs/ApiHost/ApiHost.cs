@@ -1,5 +1,5 @@
 // A stand-in for the e-signature web API that Fenvetec.Net.v1 calls, for runs and tests on this
-// machine; it is not the real service. It serves the requests that 002_FenvetecNetv1/src/Core
+// machine; it is not the real service. It serves the requests that Fenvetec.Net.v1/src/Core
 // builds, keeps its data in memory and loads the account (company, branding emails and the
 // templates, which are made in the web app) from account.json beside it.
 // Start: mono ApiHost.exe PORT APIKEY. It listens on http://127.0.0.1:PORT/v1/ until stopped.
