@@ -34,7 +34,7 @@ namespace Zalrebex.Signable.v1.Model
         /// </summary>
         IEnvelopeHistory IEnvelopeHistoryCollection.GetItem(int Index)
         {
-            EnvelopeHistory eh = null;
+            EnvelopeHistory item = null;
 
             if (Index < 0 || Index >= Count)
             {
@@ -43,14 +43,14 @@ namespace Zalrebex.Signable.v1.Model
 
             try
             {
-                eh = base.Items[Index];
+                item = base.Items[Index];
             }
             catch (Exception ex)
             {
                 throw ex;
             }
 
-            return eh;
+            return item;
         }
 
         /// <summary>

@@ -40,7 +40,7 @@ namespace Zalrebex.Signable.v1.Model
          /// </summary>
          IParty IPartyCollection.GetItem(int Index)
         {
-            Party eh = null;
+            Party item = null;
 
             if (Index < 0 || Index >= Count)
             {
@@ -49,14 +49,14 @@ namespace Zalrebex.Signable.v1.Model
 
             try
             {
-                eh = base.Items[Index];
+                item = base.Items[Index];
             }
             catch (Exception ex)
             {
                 throw ex;
             }
 
-            return eh;
+            return item;
         }
 
         /// <summary>

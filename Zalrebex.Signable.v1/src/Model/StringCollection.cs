@@ -25,7 +25,7 @@ namespace Zalrebex.Signable.v1.Model
         /// </summary>
         string IStringCollection.GetItem(int Index)
         {
-            string eh = null;
+            string item = null;
 
             if (Index < 0 || Index >= Count)
             {
@@ -34,14 +34,14 @@ namespace Zalrebex.Signable.v1.Model
 
             try
             {
-                eh = base.Items[Index];
+                item = base.Items[Index];
             }
             catch (Exception ex)
             {
                 throw ex;
             }
 
-            return eh;
+            return item;
         }
 
         /// <summary>

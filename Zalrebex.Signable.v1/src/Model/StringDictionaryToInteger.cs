@@ -118,10 +118,10 @@ namespace Zalrebex.Signable.v1.Model
             }
             // The pair is copied into a StringKeyValuePair so COM clients get a type they can use.
             StringKeyValuePair kv = new StringKeyValuePair();
-            KeyValuePair<String, int> Dict = this.ElementAt(index);
+            KeyValuePair<String, int> pair = this.ElementAt(index);
 
-            kv.Key = Dict.Key;
-            kv.Value = Dict.Value;
+            kv.Key = pair.Key;
+            kv.Value = pair.Value;
 
             return kv;
         }

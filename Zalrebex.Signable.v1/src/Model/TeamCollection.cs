@@ -32,7 +32,7 @@ namespace Zalrebex.Signable.v1.Model
         /// </summary>
         ITeam ITeamCollection.GetItem(int Index)
         {
-            Team eh = null;
+            Team item = null;
 
             if (Index < 0 || Index >= Count)
             {
@@ -41,14 +41,14 @@ namespace Zalrebex.Signable.v1.Model
 
             try
             {
-                eh = base.Items[Index];
+                item = base.Items[Index];
             }
             catch (Exception ex)
             {
                 throw ex;
             }
 
-            return eh;
+            return item;
         }
 
         /// <summary>

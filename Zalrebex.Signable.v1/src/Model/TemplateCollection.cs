@@ -33,7 +33,7 @@ namespace Zalrebex.Signable.v1.Model
         /// </summary>
         ITemplate ITemplateCollection.GetItem(int Index)
         {
-            Template eh = null;
+            Template item = null;
 
             if (Index < 0 || Index >= Count)
             {
@@ -42,14 +42,14 @@ namespace Zalrebex.Signable.v1.Model
 
             try
             {
-                eh = base.Items[Index];
+                item = base.Items[Index];
             }
             catch (Exception ex)
             {
                 throw ex;
             }
 
-            return eh;
+            return item;
         }
 
         /// <summary>

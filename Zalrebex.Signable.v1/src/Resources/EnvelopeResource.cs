@@ -314,21 +314,21 @@ namespace Zalrebex.Signable.v1.Resources
                 {
                     rUserId = userId;
                 }
-                int? ruAutoExpire = null;
+                int? rAutoExpire = null;
                 if (autoExpire > -1)
                 {
-                    ruAutoExpire = autoExpire;
+                    rAutoExpire = autoExpire;
                 }
-                int? ruAutoRemind = null;
+                int? rAutoRemind = null;
                 if (autoRemind > -1)
                 {
-                    ruAutoRemind = autoRemind;
+                    rAutoRemind = autoRemind;
                 }
 
                 // Documents go in the same order as the caller's collection, with null entries
                 // removed.
                 var envelopeResult = service.Signable.EnvelopeResource.CreateWithoutTemplate(title, docWOTemplate, partyList, rUserId
-                    , passwordProtect, redirectUrl, ruAutoExpire, ruAutoRemind).Execute();
+                    , passwordProtect, redirectUrl, rAutoExpire, rAutoRemind).Execute();
                 if (envelopeResult != null && envelopeResult is global::Fenvetec.Net.v1.Model.Envelope)
                 {
                     envelope.Http = envelopeResult.Http;
@@ -611,13 +611,13 @@ namespace Zalrebex.Signable.v1.Resources
                                     document.PageTotal = doc.PageTotal;
                                     document.PdfUrl = doc.PdfUrl;
                                     document.SignedPdf = doc.SignedPdf;
-                                    foreach (var Thumbnails in doc.Thumbnails)
+                                    foreach (var thumbnail in doc.Thumbnails)
                                     {
-                                        document.Thumbnails.Add(Thumbnails);
+                                        document.Thumbnails.Add(thumbnail);
                                     }
-                                    foreach (var Pages in doc.Pages)
+                                    foreach (var page in doc.Pages)
                                     {
-                                        document.Pages.Add(Pages);
+                                        document.Pages.Add(page);
                                     }
                                     if (doc.Fields.Count > 0)
                                     {

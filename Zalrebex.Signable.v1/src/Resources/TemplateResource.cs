@@ -75,14 +75,14 @@ namespace Zalrebex.Signable.v1.Resources
                                 // Thumbnail and page strings are appended in service order. Each
                                 // item's Thumbnails, Pages and Parties must be non-null, because
                                 // they are iterated without a check.
-                                foreach (string sim in item.Thumbnails)
+                                foreach (string thumbnail in item.Thumbnails)
                                 {
-                                    objTemplate.Thumbnails.Add(sim);
+                                    objTemplate.Thumbnails.Add(thumbnail);
                                 }
 
-                                foreach (string sim in item.Pages)
+                                foreach (string page in item.Pages)
                                 {
-                                    objTemplate.Pages.Add(sim);
+                                    objTemplate.Pages.Add(page);
                                 }
 
                                 if (item.Parties.Count > 0) {
@@ -148,14 +148,14 @@ namespace Zalrebex.Signable.v1.Resources
                         objReturn.PdfUrl = dotNetObj.PdfUrl;
                         objReturn.Message = dotNetObj.Message;
 
-                        foreach (string sim in dotNetObj.Thumbnails)
+                        foreach (string thumbnail in dotNetObj.Thumbnails)
                         {
-                            objReturn.Thumbnails.Add(sim);
+                            objReturn.Thumbnails.Add(thumbnail);
                         }
 
-                        foreach (string sim in dotNetObj.Pages)
+                        foreach (string page in dotNetObj.Pages)
                         {
-                            objReturn.Pages.Add(sim);
+                            objReturn.Pages.Add(page);
                         }
 
                         // The Count guard only skips the loop. An empty Parties list leaves
@@ -217,14 +217,14 @@ namespace Zalrebex.Signable.v1.Resources
                         objReturn.PdfUrl = dotNetObj.PdfUrl;
                         objReturn.Message = dotNetObj.Message;
 
-                        foreach (string sim in dotNetObj.Thumbnails)
+                        foreach (string thumbnail in dotNetObj.Thumbnails)
                         {
-                            objReturn.Thumbnails.Add(sim);
+                            objReturn.Thumbnails.Add(thumbnail);
                         }
 
-                        foreach (string sim in dotNetObj.Pages)
+                        foreach (string page in dotNetObj.Pages)
                         {
-                            objReturn.Pages.Add(sim);
+                            objReturn.Pages.Add(page);
                         }
 
                         if (dotNetObj.Parties.Count > 0)
