@@ -38,9 +38,9 @@ namespace Fenvetec.Net.v1.Core
         /// <summary>
         /// There is no range check, so zero or negative ids go into the path as they are.
         /// </summary>
-        public virtual GetRequest Get(int contactid)
+        public virtual GetRequest Get(int contactId)
         {
-            return new GetRequest(service, contactid);
+            return new GetRequest(service, contactId);
         }
 
         /// <summary>

@@ -52,8 +52,8 @@ namespace Fenvetec.Net.v1.Core
         /// The argument is passed straight through as the team id; it becomes the number in the
         /// "teams/{id}" path.
         /// </summary>
-        public virtual DeleteRequest Delete(int contactId) {
-            return new DeleteRequest(service, contactId);
+        public virtual DeleteRequest Delete(int teamId) {
+            return new DeleteRequest(service, teamId);
         }
 
         /// <summary>

@@ -62,12 +62,9 @@ namespace Fenvetec.Net.v1.Core
             return new UpdateRequest(service, userId, name, email);
         }
 
-        /// <summary>
-        /// The parameter name says contact, but the value is used as a user id in the path.
-        /// </summary>
-        public virtual DeleteRequest Delete(int contactId)
+        public virtual DeleteRequest Delete(int userId)
         {
-            return new DeleteRequest(service, contactId);
+            return new DeleteRequest(service, userId);
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace Fenvetec.Net.v1.Model
         /// Total amount of envelopes.
         /// </summary>
         [JsonProperty("total_envelopes")]
-        public virtual int TotalWebhooks { get; set; }
+        public virtual int TotalEnvelopes { get; set; }
         /// <summary>
         /// URL of the next instance of this list.
         /// </summary>

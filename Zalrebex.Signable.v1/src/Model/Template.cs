@@ -4,12 +4,12 @@ using System.Runtime.InteropServices;
 namespace Zalrebex.Signable.v1.Model
 {
     /// <summary>
-    /// The Guid must match the Temlate_CLSID constant, whose name is spelled that way.
+    /// The Guid must match the Template_CLSID constant.
     /// </summary>
     [ComVisible(false), Guid("B71F57E2-3645-438F-ABA4-E03424519120"), ClassInterface(ClassInterfaceType.None)]
     public class Template : ITemplate
     {
-        public const string Temlate_CLSID = "B71F57E2-3645-438F-ABA4-E03424519120";
+        public const string Template_CLSID = "B71F57E2-3645-438F-ABA4-E03424519120";
         public const string ITemplate_IID = "00314858-4636-4558-AEA9-9A45BD992670";
 
         /// <summary>

@@ -580,8 +580,7 @@ namespace Zalrebex.Signable.v1.Resources
                     envelopeList.Next = resultEnvelopeList.Next;
                     envelopeList.Offset = resultEnvelopeList.Offset;
                     envelopeList.Limit = resultEnvelopeList.Limit;
-                    // TotalEnvelopes is filled from the response's TotalWebhooks property.
-                    envelopeList.TotalEnvelopes = resultEnvelopeList.TotalWebhooks;
+                    envelopeList.TotalEnvelopes = resultEnvelopeList.TotalEnvelopes;
                     // Envelopes, and each document's Thumbnails, Pages and Fields, are read
                     // without null checks. Only SignableApiException is caught in this method, so
                     // a null collection reaches the caller as an exception.
