@@ -230,7 +230,7 @@ namespace Zalrebex.Signable.v1
                 global::Fenvetec.Net.v1.Model.Company company = this.service.Ping();
                 // The fields stay at their defaults when the library returns null, and no error is
                 // set.
-                if (company != null && company != null)
+                if (company != null)
                 {
                     cmpny.Http = company.Http;
                     cmpny.CompanyId = company.CompanyId;

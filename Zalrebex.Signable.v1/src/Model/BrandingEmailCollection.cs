@@ -52,7 +52,7 @@ namespace Zalrebex.Signable.v1.Model
             
             try
             {
-                item = ((BrandingEmail)base[Index]);
+                item = base[Index];
             }
             catch (Exception e)
             {

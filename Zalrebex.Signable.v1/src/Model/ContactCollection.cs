@@ -49,7 +49,7 @@ namespace Zalrebex.Signable.v1.Model
             
             try
             {
-                item = ((Contact)base[Index]);
+                item = base[Index];
             }
             catch (Exception e)
             {

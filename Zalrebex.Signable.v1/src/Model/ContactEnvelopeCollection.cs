@@ -53,7 +53,7 @@ namespace Zalrebex.Signable.v1.Model
             
             try
             {
-                item = ((ContactEnvelope)base[Index]);
+                item = base[Index];
             }
             catch (Exception e)
             {

@@ -50,7 +50,7 @@ namespace Zalrebex.Signable.v1.Model
             
             try
             {
-                item = ((Document)base[Index]);
+                item = base[Index];
             }
             catch (Exception e)
             {

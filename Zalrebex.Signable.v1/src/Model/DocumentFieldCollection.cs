@@ -52,7 +52,7 @@ namespace Zalrebex.Signable.v1.Model
 
             try
             {
-                item = ((DocumentField)base[Index]);
+                item = base[Index];
             }
             catch (Exception e)
             {

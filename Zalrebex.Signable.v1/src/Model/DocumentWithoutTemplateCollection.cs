@@ -54,7 +54,7 @@ namespace Zalrebex.Signable.v1.Model
             
             try
             {
-                item = ((DocumentWithoutTemplate)base[Index]);
+                item = base[Index];
             }
             catch (Exception e)
             {

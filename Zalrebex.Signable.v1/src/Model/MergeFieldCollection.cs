@@ -57,7 +57,7 @@ namespace Zalrebex.Signable.v1.Model
             
             try
             {
-                item = ((MergeField)base[Index]);
+                item = base[Index];
             }
             catch (Exception e)
             {

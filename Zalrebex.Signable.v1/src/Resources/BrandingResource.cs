@@ -46,7 +46,7 @@ namespace Zalrebex.Signable.v1.Resources
             try
             {
                 global::Fenvetec.Net.v1.Model.Branding resp = this.service.Signable.BrandingResource.List().Execute();
-                if (resp != null && resp != null)
+                if (resp != null)
                 {
                     branding.Http = resp.Http;
                     branding.Logo = resp.Logo;
@@ -71,7 +71,7 @@ namespace Zalrebex.Signable.v1.Resources
             try
             {
                 global::Fenvetec.Net.v1.Model.Branding resp = this.service.Signable.BrandingResource.Update(logo).Execute();
-                if (resp != null && resp != null)
+                if (resp != null)
                 {
                     branding.Http = resp.Http;
                     branding.Logo = resp.Logo;
@@ -94,7 +94,7 @@ namespace Zalrebex.Signable.v1.Resources
             try
             {
                 global::Fenvetec.Net.v1.Model.BrandingEmailList resp = this.service.Signable.BrandingResource.ListEmails().Execute();
-                if (resp != null && resp != null)
+                if (resp != null)
                 {
                     brandingEmailList.Http = resp.Http;
                     // An empty email list leaves Emails empty and still returns the Http status.
@@ -134,7 +134,7 @@ namespace Zalrebex.Signable.v1.Resources
             try
             {
                 global::Fenvetec.Net.v1.Model.BrandingEmail resp = this.service.Signable.BrandingResource.UpdateEmails(emailType, subject, content, plainContent).Execute();
-                if (resp != null && resp != null)
+                if (resp != null)
                 {
                     branding.Http = resp.Http;
                     branding.EmailType = resp.EmailType;

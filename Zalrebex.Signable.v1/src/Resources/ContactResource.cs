@@ -50,7 +50,7 @@ namespace Zalrebex.Signable.v1.Resources
                 global::Fenvetec.Net.v1.Model.Contact resp = this.service.Signable.ContactResource.Create(name, email).Execute();
                 // When the reply is null, the returned contact carries no data and no error, and
                 // Http stays at its default.
-                if (resp != null && resp != null)
+                if (resp != null)
                 {
                     contact.Http = resp.Http;
                     contact.ContactId = resp.ContactId;
@@ -92,7 +92,7 @@ namespace Zalrebex.Signable.v1.Resources
             try
             {
                 global::Fenvetec.Net.v1.Model.Contact resp = this.service.Signable.ContactResource.Update(contactId, name, email).Execute();
-                if (resp != null && resp != null)
+                if (resp != null)
                 {
                     contact.Http = resp.Http;
                     contact.ContactId = resp.ContactId;
@@ -130,7 +130,7 @@ namespace Zalrebex.Signable.v1.Resources
                 // The reply to a delete is mapped like any other contact, so its fields hold
                 // whatever the service sends back for the removed contact.
                 global::Fenvetec.Net.v1.Model.Contact resp = this.service.Signable.ContactResource.Delete(contactId).Execute();
-                if (resp != null && resp != null)
+                if (resp != null)
                 {
                     contact.Http = resp.Http;
                     contact.ContactId = resp.ContactId;
@@ -166,7 +166,7 @@ namespace Zalrebex.Signable.v1.Resources
             try
             {
                 global::Fenvetec.Net.v1.Model.Contact resp = this.service.Signable.ContactResource.Get(contactId).Execute();
-                if (resp != null && resp != null)
+                if (resp != null)
                 {
                     contact.Http = resp.Http;
                     contact.ContactId = resp.ContactId;
@@ -206,7 +206,7 @@ namespace Zalrebex.Signable.v1.Resources
             try
             {
                 global::Fenvetec.Net.v1.Model.ContactList resp = this.service.Signable.ContactResource.List(offset, limit).Execute();
-                if (resp != null && resp != null)
+                if (resp != null)
                 {
                     contactList.Http = resp.Http;
                     contactList.Offset = resp.Offset;
@@ -258,7 +258,7 @@ namespace Zalrebex.Signable.v1.Resources
             try
             {
                 global::Fenvetec.Net.v1.Model.ContactEnvelopeList resp = this.service.Signable.ContactResource.Envelopes(contactId).Execute();
-                if (resp != null && resp != null)
+                if (resp != null)
                 {
                     contactEnvelopeList.Http = resp.Http;
                     contactEnvelopeList.TotalEnvelopes = resp.TotalEnvelopes;

@@ -63,8 +63,7 @@ namespace Zalrebex.Signable.v1.Resources
         IEnvelope IEnvelopeResource.CreateWithTemplate(string title, IDocumentWithTemplate doc, IPartyCollection parties, int userId, bool passwordProtect, string redirectUrl, int autoExpire, int autoRemind)
         {
             // This is created before validation so the result can carry error details. If the call
-            // returns null or a value of another type, it is returned with all fields at their
-            // defaults.
+            // returns null, it is returned with all fields at their defaults.
             Envelope envelope = new Envelope();
             // These argument checks run before the try block and are not caught here, so a null
             // argument reaches the caller as an exception instead of an error-filled envelope.
@@ -140,7 +139,7 @@ namespace Zalrebex.Signable.v1.Resources
                 // into error fields below; any other exception reaches the caller.
                 var envResult = service.Signable.EnvelopeResource.CreateWithTemplate(title, docTemplate, partyList, rUserId
                     , passwordProtect, redirectUrl, rAutoExpire, rAutoRemind).Execute();
-                if (envResult != null && envResult is global::Fenvetec.Net.v1.Model.Envelope)
+                if (envResult != null)
                 {
                     envelope.Http = envResult.Http;
                     envelope.Fingerprint = envResult.Fingerprint;
@@ -329,7 +328,7 @@ namespace Zalrebex.Signable.v1.Resources
                 // removed.
                 var envelopeResult = service.Signable.EnvelopeResource.CreateWithoutTemplate(title, docWOTemplate, partyList, rUserId
                     , passwordProtect, redirectUrl, rAutoExpire, rAutoRemind).Execute();
-                if (envelopeResult != null && envelopeResult is global::Fenvetec.Net.v1.Model.Envelope)
+                if (envelopeResult != null)
                 {
                     envelope.Http = envelopeResult.Http;
                     envelope.Fingerprint = envelopeResult.Fingerprint;
@@ -432,7 +431,7 @@ namespace Zalrebex.Signable.v1.Resources
             try
             {
                 var envelopeResult = service.Signable.EnvelopeResource.Get(fingerprint).Execute();
-                if (envelopeResult != null && envelopeResult is global::Fenvetec.Net.v1.Model.Envelope)
+                if (envelopeResult != null)
                 {
                     envelope.Http = envelopeResult.Http;
                     envelope.Fingerprint = envelopeResult.Fingerprint;
@@ -573,7 +572,7 @@ namespace Zalrebex.Signable.v1.Resources
             try
             {
                 var resultEnvelopeList = service.Signable.EnvelopeResource.List(offset, limit).Execute();
-                if (resultEnvelopeList != null && resultEnvelopeList is global::Fenvetec.Net.v1.Model.EnvelopeList)
+                if (resultEnvelopeList != null)
                 {
                     envelopeList.Http = resultEnvelopeList.Http;
                     envelopeList.HRef = resultEnvelopeList.HRef;
@@ -687,7 +686,7 @@ namespace Zalrebex.Signable.v1.Resources
             try
             {
                 var envelopeResult = service.Signable.EnvelopeResource.Reminder(fingerprint).Execute();
-                if (envelopeResult != null && envelopeResult is global::Fenvetec.Net.v1.Model.Envelope)
+                if (envelopeResult != null)
                 {
                     envelope.Http = envelopeResult.Http;
                     envelope.Fingerprint = envelopeResult.Fingerprint;
@@ -782,7 +781,7 @@ namespace Zalrebex.Signable.v1.Resources
             try
             {
                 var envelopeResult = service.Signable.EnvelopeResource.Cancel(fingerprint).Execute();
-                if (envelopeResult != null && envelopeResult is global::Fenvetec.Net.v1.Model.Envelope)
+                if (envelopeResult != null)
                 {
                     envelope.Http = envelopeResult.Http;
                     envelope.Fingerprint = envelopeResult.Fingerprint;
@@ -877,7 +876,7 @@ namespace Zalrebex.Signable.v1.Resources
             try
             {
                 var envelopeResult = service.Signable.EnvelopeResource.Expire(fingerprint).Execute();
-                if (envelopeResult != null && envelopeResult is global::Fenvetec.Net.v1.Model.Envelope)
+                if (envelopeResult != null)
                 {
                     envelope.Http = envelopeResult.Http;
                     envelope.Fingerprint = envelopeResult.Fingerprint;
@@ -972,7 +971,7 @@ namespace Zalrebex.Signable.v1.Resources
             try
             {
                 var envelopeResult = service.Signable.EnvelopeResource.Delete(fingerprint).Execute();
-                if (envelopeResult != null && envelopeResult is global::Fenvetec.Net.v1.Model.Envelope)
+                if (envelopeResult != null)
                 {
                     envelope.Http = envelopeResult.Http;
                     envelope.Fingerprint = envelopeResult.Fingerprint;
