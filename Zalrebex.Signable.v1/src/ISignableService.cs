@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1
     /// The Guid and DispIds form the COM contract that late-bound clients compile against, so keep
     /// them stable when adding members.
     /// </summary>
-    [Guid( "52ADFF0D-392F-41EC-A8B9-0C3AB3FAC0FA" )]
+    [Guid( SignableService.ISignableService_IID )]
     [ComVisible( true )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface ISignableService

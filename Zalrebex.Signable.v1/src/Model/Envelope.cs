@@ -6,7 +6,7 @@ namespace Zalrebex.Signable.v1.Model
     /// <summary>
     /// The Guid must match Envelope_CLSID.
     /// </summary>
-    [ComVisible(false), Guid("742A005F-F671-44E5-93C3-EEBB3D193FFE"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(Envelope.Envelope_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class Envelope : IEnvelope
     {
         public const string Envelope_CLSID = "742A005F-F671-44E5-93C3-EEBB3D193FFE";

@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1.Model
     /// The Guid must match EnvelopeCollection_CLSID; the interface members are implemented
     /// explicitly so COM callers see only the IEnvelopeCollection surface.
     /// </summary>
-    [ComVisible(false), Guid("71C55C35-C27D-4651-8211-312EA9494E14"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(EnvelopeCollection.EnvelopeCollection_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class EnvelopeCollection : System.Collections.ObjectModel.Collection<Envelope>, IEnvelopeCollection
     {
         public const string EnvelopeCollection_CLSID = "71C55C35-C27D-4651-8211-312EA9494E14";

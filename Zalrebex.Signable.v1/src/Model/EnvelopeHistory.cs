@@ -6,7 +6,7 @@ namespace Zalrebex.Signable.v1.Model
     /// <summary>
     /// The Guid must match EnvelopeHistory_CLSID; one entry in an envelope's history.
     /// </summary>
-    [ComVisible(false), Guid("29B3ADD1-7E06-4124-9040-BCDC5DB789AF"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(EnvelopeHistory.EnvelopeHistory_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class EnvelopeHistory : IEnvelopeHistory
     {
         public const string EnvelopeHistory_CLSID = "29B3ADD1-7E06-4124-9040-BCDC5DB789AF";

@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1.Model
     /// The Guid must match EnvelopeHistoryCollection_CLSID; explicit members give COM callers
     /// count, read, add and remove access.
     /// </summary>
-    [ComVisible(false), Guid("1E1B6233-1E4A-4D00-B0AB-85B4B65D59B1"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(EnvelopeHistoryCollection.EnvelopeHistoryCollection_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class EnvelopeHistoryCollection : System.Collections.ObjectModel.Collection<EnvelopeHistory>, IEnvelopeHistoryCollection
     {
         public const string EnvelopeHistoryCollection_CLSID = "1E1B6233-1E4A-4D00-B0AB-85B4B65D59B1";

@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1.Model
     /// The Guid here must stay equal to EnvelopeList_CLSID below, since both name the same class
     /// identity.
     /// </summary>
-    [ComVisible(false), Guid("0823F257-7F6C-47F7-985C-339030712501"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(EnvelopeList.EnvelopeList_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class EnvelopeList : IEnvelopeList
     {
         /// <summary>

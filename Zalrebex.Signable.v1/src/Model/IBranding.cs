@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1.Model
     /// through ErrorCode and ErrorMessage rather than exceptions.
     /// </summary>
     [ComVisible( true )]
-    [Guid( "CF282E1F-4815-4C66-AA61-00FC8E7794B8" )]
+    [Guid( Branding.IBranding_IID )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IBranding
     {

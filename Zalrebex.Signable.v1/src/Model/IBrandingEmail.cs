@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// One branding email template, as returned inside IBrandingEmailList.
     /// </summary>
     [ComVisible( true )]
-    [Guid( "472802FC-BE20-4A1B-82FB-CA1A489DD58B" )]
+    [Guid( BrandingEmail.IBrandingEmail_IID )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IBrandingEmail
     {

@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// A COM-friendly list wrapper. Callers index with GetItem because generic collections are not
     /// exposed to COM.
     /// </summary>
-    [Guid( "A15FED66-3BC5-457D-915C-2ADF7F16DB84" )]
+    [Guid( BrandingEmailCollection.IBrandingEmailCollection_IID )]
     [ComVisible( true )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IBrandingEmailCollection

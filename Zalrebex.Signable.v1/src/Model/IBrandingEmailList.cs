@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1.Model
     /// and cannot replace the collection.
     /// </summary>
     [ComVisible( true )]
-    [Guid( "86A93B44-2685-48E0-8720-9B60BED3F96D" )]
+    [Guid( BrandingEmailList.IBrandingEmailList_IID )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IBrandingEmailList
     {

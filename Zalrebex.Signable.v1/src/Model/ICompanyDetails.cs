@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1.Model
     /// HttpStatusCode member.
     /// </summary>
     [ComVisible( true )]
-    [Guid( "1EFA2627-31E6-40B8-BCA3-A3737F9A8B74" )]
+    [Guid( CompanyDetails.ICompanyDetails_IID )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface ICompanyDetails
     {

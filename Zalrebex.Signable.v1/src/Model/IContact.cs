@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1.Model
     /// through COM as empty VARIANTs.
     /// </summary>
     [ComVisible( true )]
-    [Guid( "69A72D59-05F8-4CD9-A2F6-D5BE391A5ECE" )]
+    [Guid( Contact.IContact_IID )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IContact
     {

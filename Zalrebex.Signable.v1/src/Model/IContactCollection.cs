@@ -6,7 +6,7 @@ namespace Zalrebex.Signable.v1.Model
     /// <summary>
     /// Indexed wrapper for contacts, shaped the same way as the other collections for COM clients.
     /// </summary>
-    [Guid( "66383697-5687-452C-9C5E-FAF987C4872B" )]
+    [Guid( ContactCollection.IContactCollection_IID )]
     [ComVisible( true )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IContactCollection

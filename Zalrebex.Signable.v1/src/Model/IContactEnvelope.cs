@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// An envelope as listed for one contact. Status is plain text here, not StatusType.
     /// </summary>
     [ComVisible( true )]
-    [Guid( "3542DC49-FAF2-4140-B13E-182B481CCC21" )]
+    [Guid( ContactEnvelope.IContactEnvelope_IID )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IContactEnvelope
     {

@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// Indexed wrapper for contact envelopes. Callers must use GetItem, Add, Remove, RemoveAt and
     /// Clear.
     /// </summary>
-    [Guid( "D5CC2680-8ADB-4C94-877B-81A372B4A132" )]
+    [Guid( ContactEnvelopeCollection.IContactEnvelopeCollection_IID )]
     [ComVisible( true )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IContactEnvelopeCollection

@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1.Model
     /// IEnvelopeList.
     /// </summary>
     [ComVisible( true )]
-    [Guid( "51EFD38D-AE1B-48EF-97E5-FF2F7BDE6855" )]
+    [Guid( ContactEnvelopeList.IContactEnvelopeList_IID )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IContactEnvelopeList
     {

@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1.Model
     /// following page as a string.
     /// </summary>
     [ComVisible( true )]
-    [Guid( "AE5E8811-F65D-4FDE-8DB6-AB6A2F8B6DBC" )]
+    [Guid( ContactList.IContactList_IID )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IContactList
     {

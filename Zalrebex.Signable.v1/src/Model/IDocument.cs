@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// A document inside an envelope. PageTotal is text, not a number.
     /// </summary>
     [ComVisible( true )]
-    [Guid( "7C190C94-CB3B-4880-A4B2-7125D3C09150" )]
+    [Guid( Document.IDocument_IID )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IDocument
     {

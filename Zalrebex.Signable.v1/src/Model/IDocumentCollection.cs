@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// Indexed wrapper for an envelope's documents, shaped the same way as the other COM
     /// collections.
     /// </summary>
-    [Guid( "87EE45D6-19C2-479C-A948-6C73664970B7" )]
+    [Guid( DocumentCollection.IDocumentCollection_IID )]
     [ComVisible( true )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IDocumentCollection

@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// A field placed on a document. PartyId links it to a party and is held as text.
     /// </summary>
     [ComVisible( true )]
-    [Guid( "15842940-EF93-4589-B286-2ED7F7D56BBB" )]
+    [Guid( DocumentField.IDocumentField_IID )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IDocumentField
     {

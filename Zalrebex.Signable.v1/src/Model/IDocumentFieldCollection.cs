@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// Indexed wrapper for document fields, exposed to COM with the same members as the other
     /// collections.
     /// </summary>
-    [Guid( "6936BE86-6823-420F-886B-343282BC6629" )]
+    [Guid( DocumentFieldCollection.IDocumentFieldCollection_IID )]
     [ComVisible( true )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IDocumentFieldCollection

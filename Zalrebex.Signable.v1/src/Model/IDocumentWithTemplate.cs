@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1.Model
     /// values.
     /// </summary>
     [ComVisible( true )]
-    [Guid( "ED1B5D3B-1CE9-4F4F-BA7B-9D97B1768E77" )]
+    [Guid( DocumentWithTemplate.IDocumentWithTemplate_IID )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IDocumentWithTemplate
     {

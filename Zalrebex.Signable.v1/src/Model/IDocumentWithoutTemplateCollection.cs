@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// Indexed wrapper for documents without a template. It can also create new items through
     /// CreateDocumentWithoutTemplate.
     /// </summary>
-    [Guid( "D063EE39-5E78-4960-97EC-5F64147B858F" )]
+    [Guid( DocumentWithoutTemplateCollection.IDocumentWithoutTemplateCollection_IID )]
     [ComVisible( true )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IDocumentWithoutTemplateCollection

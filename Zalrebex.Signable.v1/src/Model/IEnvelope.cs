@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1.Model
     /// EnumTypeHelper.
     /// </summary>
     [ComVisible( true )]
-    [Guid( "46A0ECE1-E850-49B7-8F85-C9219F500FC2" )]
+    [Guid( Envelope.IEnvelope_IID )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IEnvelope
     {

@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// Indexed wrapper for envelopes, exposed to COM with the same members as the other
     /// collections.
     /// </summary>
-    [Guid( "0DCFBC4C-2A15-4B04-AADD-7976235107A6" )]
+    [Guid( EnvelopeCollection.IEnvelopeCollection_IID )]
     [ComVisible( true )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IEnvelopeCollection

@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// One audit entry in an envelope's history, recording a detail, the IP address, the user agent
     /// and the date.
     /// </summary>
-    [Guid( "359F789A-0DC0-445D-9887-B65F74966EA4" )]
+    [Guid( EnvelopeHistory.IEnvelopeHistory_IID )]
     [ComVisible( true )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IEnvelopeHistory

@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// Indexed wrapper for envelope history entries, shaped the same way as the other COM
     /// collections.
     /// </summary>
-    [Guid( "C2D98EA4-BD54-4516-8EE1-6EB5645548D5" )]
+    [Guid( EnvelopeHistoryCollection.IEnvelopeHistoryCollection_IID )]
     [ComVisible( true )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IEnvelopeHistoryCollection

@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// One page of envelopes. Offset and Limit bound the page, and TotalEnvelopes counts across all
     /// pages.
     /// </summary>
-    [Guid( "5E689386-DB7F-487D-8DE4-C51CE6CB58C1" )]
+    [Guid( EnvelopeList.IEnvelopeList_IID )]
     [ComVisible( true )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IEnvelopeList

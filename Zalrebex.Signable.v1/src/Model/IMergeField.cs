@@ -6,7 +6,7 @@ namespace Zalrebex.Signable.v1.Model
     /// <summary>
     /// A single value merged into a template field, identified by FeildId.
     /// </summary>
-    [Guid( "1C02BBF6-A360-4916-9E0C-C3916E5D750C" )]
+    [Guid( MergeField.IMergeField_IID )]
     [ComVisible( true )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IMergeField

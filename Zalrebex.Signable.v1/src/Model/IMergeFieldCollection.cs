@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// Indexed wrapper for merge fields. CreateMergeField provides instances for COM callers to
     /// fill in.
     /// </summary>
-    [Guid( "5FAF5B0B-4332-4E32-9856-5C513A6FDB1F" )]
+    [Guid( MergeFieldCollection.IMergeFieldCollection_IID )]
     [ComVisible( true )]
     [InterfaceType( ComInterfaceType.InterfaceIsDual )]
     public interface IMergeFieldCollection

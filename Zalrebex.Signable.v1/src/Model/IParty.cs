@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// callers.
     /// </summary>
     [ComVisible(true)]
-    [Guid("BB69D3BA-C577-416A-80D1-80C4E9A7F45A")]
+    [Guid(Party.IParty_IID)]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IParty
     {

@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace Zalrebex.Signable.v1.Model
 {
-    [Guid("5A32F209-BD4C-4BF6-8AA6-E18BA6AEA521")]
+    [Guid(PartyCollection.IPartyCollection_IID)]
     [ComVisible(true)]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IPartyCollection

@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1.Model
     /// member order and ids fixed.
     /// </summary>
     [ComVisible(true)]
-    [Guid("6C4E6A2F-4688-442D-B988-B761747CFD39")]
+    [Guid(Team.ITeam_IID)]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ITeam
     {

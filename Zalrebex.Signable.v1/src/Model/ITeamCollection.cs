@@ -6,7 +6,7 @@ namespace Zalrebex.Signable.v1.Model
     /// The GUID and DispIds form the binary contract with existing callers and must not be reused
     /// for other members.
     /// </summary>
-    [Guid("C8277BF3-B3CA-46B7-AECA-AF6A70ADAA3A")]
+    [Guid(TeamCollection.ITeamCollection_IID)]
     [ComVisible(true)]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ITeamCollection

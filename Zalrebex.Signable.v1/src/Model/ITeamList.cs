@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1.Model
     /// overall count.
     /// </summary>
     [ComVisible(true)]
-    [Guid("062B141B-6458-4FB1-B2FA-8D211A29EA46")]
+    [Guid(TeamList.ITeamList_IID)]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ITeamList
     {

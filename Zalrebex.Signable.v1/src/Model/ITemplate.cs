@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1.Model
     /// them.
     /// </summary>
     [ComVisible(true)]
-    [Guid("00314858-4636-4558-AEA9-9A45BD992670")]
+    [Guid(Template.ITemplate_IID)]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ITemplate
     {

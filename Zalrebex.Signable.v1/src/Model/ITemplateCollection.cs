@@ -5,7 +5,7 @@ namespace Zalrebex.Signable.v1.Model
     /// <summary>
     /// COM clients bind to this GUID and these DispIds, so neither may change once published.
     /// </summary>
-    [Guid("B7BA6F12-86F9-4D7D-A9A4-AC0D6EA366F1")]
+    [Guid(TemplateCollection.ITemplateCollection_IID)]
     [ComVisible(true)]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ITemplateCollection

@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1.Model
     /// last page.
     /// </summary>
     [ComVisible(true)]
-    [Guid("9A8A5789-C04E-4675-84C8-6188B084DC33")]
+    [Guid(TemplateList.ITemplateList_IID)]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ITemplateList
     {

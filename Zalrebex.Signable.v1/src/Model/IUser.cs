@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1.Model
     /// clients.
     /// </summary>
     [ComVisible(true)]
-    [Guid("A1A7F7E6-7974-410B-A438-03E72608CD0D")]
+    [Guid(User.IUser_IID)]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IUser
     {

@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1.Model
     /// This GUID and the DispIds are fixed for existing COM clients; add new members with new ids
     /// only.
     /// </summary>
-    [Guid("AF390610-E4A7-4D44-96C5-C91209EC59C1")]
+    [Guid(UserCollection.IUserCollection_IID)]
     [ComVisible(true)]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IUserCollection

@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1.Model
     /// following page.
     /// </summary>
     [ComVisible(true)]
-    [Guid("26F76D8B-9942-46A2-92EE-D99870DD68AE")]
+    [Guid(UserList.IUserList_IID)]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IUserList
     {

@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// Keep the GUID and DispIds fixed, since compiled COM clients and scripts bind to them.
     /// </summary>
     [ComVisible(true)]
-    [Guid("392969B3-CA61-46D7-8345-C1F2D8D4FD67")]
+    [Guid(Webhook.IWebhook_IID)]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IWebhook
     {

@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// COM clients bind to this GUID and DispIds, so changing or reusing them breaks existing
     /// callers.
     /// </summary>
-    [Guid("B89D43BF-7796-4832-A2E8-ED1E7821162C")]
+    [Guid(WebhookCollection.IWebhookCollection_IID)]
     [ComVisible(true)]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IWebhookCollection

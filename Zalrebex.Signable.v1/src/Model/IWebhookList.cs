@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// One page of webhooks; Next, when set, gives the following page to fetch.
     /// </summary>
     [ComVisible(true)]
-    [Guid("977C7645-694C-43C5-A07A-96BA73CB1845")]
+    [Guid(WebhookList.IWebhookList_IID)]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface IWebhookList
     {

@@ -6,7 +6,7 @@ namespace Zalrebex.Signable.v1.Model
     /// <summary>
     /// The Guid must match Party_CLSID; a signing party on an envelope or template.
     /// </summary>
-    [ComVisible(false), Guid("90063C04-F3F2-4E29-9222-4D902CB2DF6D"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(Party.Party_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class Party : IParty
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace Zalrebex.Signable.v1.Model
     /// The Guid must match PartyCollection_CLSID; this collection serves both Envelope.Parties and
     /// Template.Parties.
     /// </summary>
-    [ComVisible(false), Guid("17C78810-EB9F-46DC-B232-523D849CFB40"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(PartyCollection.PartyCollection_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class PartyCollection : System.Collections.ObjectModel.Collection<Party>, IPartyCollection
     {
         public const string PartyCollection_CLSID = "17C78810-EB9F-46DC-B232-523D849CFB40";

@@ -6,7 +6,7 @@ namespace Zalrebex.Signable.v1.Model
     /// <summary>
     /// The Guid must match StringCollection_CLSID; used for template thumbnails and pages.
     /// </summary>
-    [ComVisible(false), Guid("AF3EF1B5-AEFD-4950-B0D3-B8C646418C55"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(StringCollection.StringCollection_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class StringCollection : System.Collections.ObjectModel.Collection<string>, IStringCollection
     {
         public const string StringCollection_CLSID = "AF3EF1B5-AEFD-4950-B0D3-B8C646418C55";

@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// <summary>
     /// The Guid must match Team_CLSID.
     /// </summary>
-    [ComVisible(false), Guid("3751E6A8-207C-4D60-AA53-C4EF85A4DBD9"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(Team.Team_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class Team : ITeam
     {
         public const string Team_CLSID = "3751E6A8-207C-4D60-AA53-C4EF85A4DBD9";

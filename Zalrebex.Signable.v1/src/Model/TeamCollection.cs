@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// <summary>
     /// The Guid must match TeamCollection_CLSID; explicit members form the COM view.
     /// </summary>
-    [ComVisible(false), Guid("62C50805-02ED-4FDD-84F1-3D34D9574291"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(TeamCollection.TeamCollection_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class TeamCollection : System.Collections.ObjectModel.Collection<Team>, ITeamCollection
     {
         public const string TeamCollection_CLSID = "62C50805-02ED-4FDD-84F1-3D34D9574291";

@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// The Guid must match TeamList_CLSID; holds one page of teams plus the paging and error
     /// details.
     /// </summary>
-    [ComVisible(false), Guid("BEB93C3F-1D2B-4FB8-B4DA-FD8A0A6008DD"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(TeamList.TeamList_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class TeamList : ITeamList
     {
         public const string TeamList_CLSID = "BEB93C3F-1D2B-4FB8-B4DA-FD8A0A6008DD";

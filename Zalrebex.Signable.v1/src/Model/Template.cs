@@ -6,7 +6,7 @@ namespace Zalrebex.Signable.v1.Model
     /// <summary>
     /// The Guid must match the Template_CLSID constant.
     /// </summary>
-    [ComVisible(false), Guid("B71F57E2-3645-438F-ABA4-E03424519120"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(Template.Template_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class Template : ITemplate
     {
         public const string Template_CLSID = "B71F57E2-3645-438F-ABA4-E03424519120";

@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// <summary>
     /// The Guid must match TemplateCollection_CLSID; explicit members form the COM view.
     /// </summary>
-    [ComVisible(false), Guid("EF5ACD82-0342-4F26-B5DD-D8B8A0932AF6"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(TemplateCollection.TemplateCollection_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class TemplateCollection : System.Collections.ObjectModel.Collection<Template>,  ITemplateCollection
     {
         public const string TemplateCollection_CLSID = "EF5ACD82-0342-4F26-B5DD-D8B8A0932AF6";

@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// The Guid must match TemplateList_CLSID; holds one page of templates with paging and error
     /// details.
     /// </summary>
-    [ComVisible(false), Guid("16AA618C-003C-4300-9CA6-46B3CCA04789"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(TemplateList.TemplateList_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class TemplateList : ITemplateList
     {
         public const string TemplateList_CLSID = "16AA618C-003C-4300-9CA6-46B3CCA04789";

@@ -6,7 +6,7 @@ namespace Zalrebex.Signable.v1.Model
     /// <summary>
     /// The Guid must match User_CLSID.
     /// </summary>
-    [ComVisible(false), Guid("5DDE7D9F-1F70-442F-91DC-7CD1FCD7FCAE"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(User.User_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class User : IUser
     {
         public const string User_CLSID = "5DDE7D9F-1F70-442F-91DC-7CD1FCD7FCAE";

@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// <summary>
     /// The Guid must match UserCollection_CLSID; explicit members form the COM view.
     /// </summary>
-    [ComVisible(false), Guid("9D5BDC24-44C2-4157-926A-1E33CFF95EED"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(UserCollection.UserCollection_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class UserCollection : System.Collections.ObjectModel.Collection<User>,  IUserCollection
     {
         public const string UserCollection_CLSID = "9D5BDC24-44C2-4157-926A-1E33CFF95EED";

@@ -6,7 +6,7 @@ namespace Zalrebex.Signable.v1.Model
     /// <summary>
     /// The Guid must match UserList_CLSID; holds one page of users with paging and error details.
     /// </summary>
-    [ComVisible(false), Guid("295FDAFA-6121-45A5-9D69-81D2EBA7E565"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(UserList.UserList_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class UserList : IUserList
     {
         public const string UserList_CLSID = "295FDAFA-6121-45A5-9D69-81D2EBA7E565";

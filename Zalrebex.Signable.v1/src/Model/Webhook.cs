@@ -6,7 +6,7 @@ namespace Zalrebex.Signable.v1.Model
     /// <summary>
     /// The Guid must match Webhook_CLSID.
     /// </summary>
-    [ComVisible(false), Guid("B75847DA-503C-4F16-B413-A34AD574093A"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(Webhook.Webhook_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class Webhook  : IWebhook
     {
         public const string Webhook_CLSID = "B75847DA-503C-4F16-B413-A34AD574093A";

@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// <summary>
     /// The Guid must match WebhookCollection_CLSID; explicit members form the COM view.
     /// </summary>
-    [ComVisible(false), Guid("D4B3CBD9-B998-4DE5-8C35-052D964E65B5"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(WebhookCollection.WebhookCollection_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class WebhookCollection : System.Collections.ObjectModel.Collection<Webhook>,  IWebhookCollection
     {
         public const string WebhookCollection_CLSID = "D4B3CBD9-B998-4DE5-8C35-052D964E65B5";

@@ -7,7 +7,7 @@ namespace Zalrebex.Signable.v1.Model
     /// The Guid must match WebhookList_CLSID; holds one page of webhooks with paging and error
     /// details.
     /// </summary>
-    [ComVisible(false), Guid("0AA9126B-4E62-46B4-8E5E-B67BBCAF840B"), ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(false), Guid(WebhookList.WebhookList_CLSID), ClassInterface(ClassInterfaceType.None)]
     public class WebhookList  : IWebhookList
     {
         public const string WebhookList_CLSID = "0AA9126B-4E62-46B4-8E5E-B67BBCAF840B";

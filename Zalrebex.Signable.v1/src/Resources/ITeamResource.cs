@@ -9,7 +9,7 @@ namespace Zalrebex.Signable.v1.Resources
     /// failures.
     /// </summary>
     [ComVisible(true)]
-    [Guid("55943EB8-083E-4A95-AE84-E6C468B3A3DA")]
+    [Guid(TeamResource.ITeamResource_IID)]
     [InterfaceType(ComInterfaceType.InterfaceIsDual)]
     public interface ITeamResource
     {
