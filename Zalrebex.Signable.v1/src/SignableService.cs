@@ -67,7 +67,7 @@ namespace Zalrebex.Signable.v1
         }
         #endregion
 
-        #region Public Circular Methods
+        #region Public Methods
         /// <summary>
         /// Bad input and construction failures are shown in a message box and never thrown, so the
         /// caller has to check afterwards, for example with Ping. A blank key or password leaves

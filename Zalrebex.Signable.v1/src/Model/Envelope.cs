@@ -18,7 +18,7 @@ namespace Zalrebex.Signable.v1.Model
         /// </summary>
         DocumentCollection docs = new DocumentCollection();
         PartyCollection parties = new PartyCollection();
-        EnvelopeHistoryCollection historys = new EnvelopeHistoryCollection();
+        EnvelopeHistoryCollection histories = new EnvelopeHistoryCollection();
 
         public int Http { get; set; }
         public string Fingerprint { get; set; }
@@ -77,7 +77,7 @@ namespace Zalrebex.Signable.v1.Model
         {
             get
             {
-                return historys;
+                return histories;
             }
         }
 
