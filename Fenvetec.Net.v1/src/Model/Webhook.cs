@@ -4,7 +4,7 @@ using Newtonsoft.Json;
 namespace Fenvetec.Net.v1.Model
 {
     /// <summary>
-    /// Model for Signable.Net.v1
+    /// One webhook.
     /// </summary>
     public class Webhook
     {
